@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// No fields or logic; attaching it changes nothing.
+/// </summary>
+public class gameConfigs : MonoBehaviour {
+}
