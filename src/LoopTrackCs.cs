@@ -266,6 +266,8 @@ public class LoopTrackCs : MonoBehaviour
 			Invoke ("showTiltHelp", 2);
 			Invoke ("showJumpHelp", 4);
 			Invoke ("hideJumpHelp", 7);
+			// The help1..help3 sequence starts here as well.
+			moveComplete2();
 			
 print ("...........................");			
 		}
@@ -449,6 +451,7 @@ iTween.MoveTo(help3.gameObject, iTween.Hash("x", 0.5, "time",0.1, "delay",0, "on
 					
 				// Re-arms ResetObstacles so that it runs once for the section that was just moved.
 				once = true;
+				ResetObstacles(ObstacleSet[tnum1]);
 				
 				if(PlyerMStright.playerStraight)
 				{
@@ -479,6 +482,7 @@ iTween.MoveTo(help3.gameObject, iTween.Hash("x", 0.5, "time",0.1, "delay",0, "on
 				bool2 = false;
 				bool1 = false;
 				once = true;
+				ResetObstacles(ObstacleSet[tnum0]);
 				
 				PlyerMStright.playerStraight.PlayerVelocity++;
 				PlyerMStright.playerStraight.anim.speed += 0.01f;
