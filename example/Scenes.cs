@@ -150,7 +150,7 @@ public static class Scenes
 		track.Key = Pickup("Key", null, true);
 		track.Key.transform.position = new Vector3(10, 2, 600);
 		track.magnet = Pickup("magnet", null, false);
-		track.magnet.transform.position = new Vector3(0, 2, 300);
+		track.magnet.transform.position = new Vector3(0, 2, 4500);
 		track.booster = Make("booster", null, 0, 2, 900);
 		Make("AJ", null, 0, 0, 0);
 		Make("PlayerPos2", null, 0, 2, 0);

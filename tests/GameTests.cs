@@ -85,6 +85,8 @@ public class GameTests : Play
 		int theme = Array.FindIndex(LoopTrackCs.mee.track1.themes, t => t.activeSelf);
 		Assert.Single(LoopTrackCs.mee.track1.themes, t => t.activeSelf);
 		Assert.All(pickups.Where(name => Find(name).activeSelf), name => Assert.EndsWith("" + (theme + 1), name));
+		Assert.Equal(LoopTrackCs.mee.track2.keyPlaces[theme].position, Find("Key").transform.position);
+		Assert.True(Booster.checkRayCast);
 		Transform[] obstacles = LoopTrackCs.mee.ObstacleSet.SelectMany(g => Enumerable.Range(0, 3).Select(i => g.transform.GetChild(i))).ToArray();
 		Assert.All(obstacles, o => Assert.Contains(o.position.x, new[] { 10f, 0f, -10f }));
 		Assert.Contains(obstacles, o => o.position.x == 0);
@@ -236,19 +238,19 @@ public class GameTests : Play
 	public void CoinsCountOnceEachWithAndWithoutTheMagnetAndComeBack()
 	{
 		Wait(0.02f);
-		GameObject[] coins = Enumerable.Range(0, 10).Select(i => LoopTrackCs.mee.coinSet[0].transform.GetChild(i).gameObject).ToArray();
+		GameObject[] coins = Enumerable.Range(0, 5).Select(i => LoopTrackCs.mee.coinSet[0].transform.GetChild(i).gameObject).ToArray();
 		Wait(3);
 		Assert.Equal(5, Gui_PlayArea.gui.Coins);
-		Assert.All(coins.Take(5), coin => Assert.False(coin.activeSelf));
-		Assert.NotEqual(Quaternion.identity, coins[9].transform.rotation);
-		Wait(3);
-		Assert.True(PlyerMStright.magnetEnabled);
-		Assert.Equal(10, Gui_PlayArea.gui.Coins);
-		Wait(2);
-		Assert.Null(Find("coin(Clone)"));
+		Assert.All(coins, coin => Assert.False(coin.activeSelf));
+		Assert.NotEqual(Quaternion.identity, coins[0].transform.rotation);
+		Wait(5);
 		Assert.All(coins, coin => Assert.True(coin.activeSelf));
-		Assert.Equal(10, Gui_PlayArea.gui.Coins);
-		Assert.Equal("10", Find("coinsCollected").guiText.text);
+		Assert.Equal(5, Gui_PlayArea.gui.Coins);
+		Wait(45);
+		Assert.True(PlyerMStright.magnetEnabled);
+		Assert.Equal(15, Gui_PlayArea.gui.Coins);
+		Assert.Null(Find("coin(Clone)"));
+		Assert.Equal("15", Find("coinsCollected").guiText.text);
 		Assert.Equal("0", Find("totalKeysAva").guiText.text);
 	}
 
@@ -259,21 +261,30 @@ public class GameTests : Play
 		Assert.Equal(1, PlyerMStright.totalKeysNSR);
 		Assert.Equal(1, PlayerPrefs.GetInt(GameEnums.keysNumber));
 		Assert.False(Find("Key").activeSelf);
-		Assert.False(Booster.checkRayCast);
 		Assert.Equal("1", Find("totalKeysAva").guiText.text);
 	}
 
 	[Fact]
-	public void AMagnetWorksForTenSecondsAndNoPickupIsTakenUntilTheNextIsPlaced()
+	public void AMagnetPickupTurnsTheMagnetOnForTenSeconds()
 	{
-		Wait(4);
+		Wait(45.5f);
 		Assert.True(PlyerMStright.magnetEnabled);
 		Assert.False(Find("magnet").activeSelf);
-		Run("tilt 1", "wait 3");
-		Assert.True(Find("Key").activeSelf);
-		Assert.Equal(0, PlyerMStright.totalKeysNSR);
-		Wait(7);
+		Wait(10);
 		Assert.False(PlyerMStright.magnetEnabled);
+	}
+
+	[Fact]
+	public void AfterAPickupNoneIsTakenUntilTheNextIsPlaced()
+	{
+		Run("tilt 1", "wait 7", "tilt -1", "wait 0.3333", "tilt 0");
+		Assert.False(Booster.checkRayCast);
+		Assert.Equal(0f, Player.x);
+		Wait(38.5f);
+		Assert.True(Find("magnet").activeSelf);
+		Assert.False(PlyerMStright.magnetEnabled);
+		Wait(1);
+		Assert.True(Booster.checkRayCast);
 	}
 
 	[Fact]

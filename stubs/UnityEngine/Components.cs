@@ -74,7 +74,6 @@ namespace UnityEngine
 		public AudioClip clip { get { return current; } set { current = value; playing = false; } }
 		public bool isPlaying { get { return playing && current != null; } }
 		public void Play() { playing = true; }
-		public void Stop() { playing = false; }
 	}
 
 	public static class AudioListener

@@ -1,10 +1,8 @@
 // Stand-in for the Unity engine (4.x API), not the engine itself: objects, components, the
 // transform hierarchy and MonoBehaviour, with only the members that the game's scripts call.
 // The frame loop that drives them is in Engine.cs.
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -39,7 +37,6 @@ namespace UnityEngine
 			if (obj) Engine.toDestroy.Add(obj);
 		}
 
-		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 	}
 
 	public sealed class GameObject : Object
@@ -108,7 +105,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() where T : Component { return gameObject.GetComponents<T>(); }
@@ -151,7 +148,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return children.Count; } }
 		public int GetChildCount() { return children.Count; }
 		public Transform GetChild(int index) { return children[index]; }
 
@@ -166,7 +162,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		internal bool awoken, started;
+		internal bool started;
 
 		public static void print(object message) { Debug.Log(message); }
 

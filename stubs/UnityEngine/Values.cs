@@ -19,10 +19,7 @@ namespace UnityEngine
 			if (m > 1e-5f) { x /= m; y /= m; } else { x = 0; y = 0; }
 		}
 
-		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-		public override string ToString() { return "(" + Vector3.F(x) + ", " + Vector3.F(y) + ")"; }
 	}
 
 	public struct Vector3
