@@ -15,7 +15,8 @@ public class iTween : MonoBehaviour {
 	float time, delay, elapsed;
 	bool begun;
 	Vector3 from, to;
-	float fromAlpha;
+	float fromAlpha, toAlpha;
+	string ease;
 
 	// Keys match without regard to case.
 	public static Hashtable Hash(params object[] args)
@@ -60,7 +61,7 @@ public class iTween : MonoBehaviour {
 		float e = Ease(t);
 		if (kind == Kind.Move) transform.position = from + (to - from) * e;
 		else if (kind == Kind.Scale) transform.localScale = from + (to - from) * e;
-		else SetAlpha(fromAlpha + (Number(args, "alpha", 0) - fromAlpha) * e);
+		else SetAlpha(fromAlpha + (toAlpha - fromAlpha) * e);
 		if (t < 1) return;
 		enabled = false;
 		Destroy(this);
@@ -86,6 +87,8 @@ public class iTween : MonoBehaviour {
 		from = kind == Kind.Scale ? transform.localScale : transform.position;
 		to = new Vector3(Number(args, "x", from.x), Number(args, "y", from.y), Number(args, "z", from.z));
 		fromAlpha = guiTexture ? guiTexture.color.a : renderer ? renderer.material.color.a : 0;
+		toAlpha = Number(args, "alpha", 0);
+		ease = args.ContainsKey("easetype") ? ((string)args["easetype"]).ToLowerInvariant() : "";
 	}
 
 	void SetAlpha(float alpha)
@@ -104,7 +107,6 @@ public class iTween : MonoBehaviour {
 
 	float Ease(float t)
 	{
-		string ease = args.ContainsKey("easetype") ? ((string)args["easetype"]).ToLowerInvariant() : "";
 		if (ease == "easeoutquint") return 1 - (float)Math.Pow(1 - t, 5);
 		if (ease == "easeincubic") return t * t * t;
 		return t;
