@@ -703,8 +703,8 @@ public class HorseSelectionTween : MonoBehaviour
                 selectHorseIN();
 				print("menu Play");
                 // The chosen name is written when the menu Play button is pressed, using the
-                // horseIndex at that moment. Stepping with next or previous afterwards does not
-                // rewrite it.
+                // horseIndex at that moment. Picker Play writes it again from the horse stepped to
+                // with next or previous.
                 if (horseIndex == 1)
                 {
                     characterSelTween.charSelected = "Player1";
@@ -990,6 +990,7 @@ public class HorseSelectionTween : MonoBehaviour
             if (Selectionplay.GetScreenRect().Contains(position))
             {
                 Loading.levelName = "Game";
+                characterSelTween.charSelected = "Player" + horseIndex;
   
                 Application.LoadLevel("LoadingScene");
             }

@@ -109,12 +109,15 @@ public class MenuTests : Play
 	public void PickerPlayOpensTheGameThroughTheLoadingScene()
 	{
 		OpenPicker();
+		Tap("next");
+		Wait(3.5f);
 		Tap("Selectionplay");
 		Assert.Equal("Game", Loading.levelName);
 		Assert.Equal("LoadingScene", Application.loadedLevelName);
 		Wait(0.05f);
 		Assert.Equal("Game", Application.loadedLevelName);
-		Assert.NotNull(Find("HorseModel1"));
+		Assert.NotNull(Find("HorseModel2"));
+		Assert.Null(Find("HorseModel1"));
 	}
 
 	[Fact]
