@@ -66,6 +66,7 @@ namespace UnityEngine
 		{
 			T c = new T();
 			Engine.Attach(c, this);
+			Engine.AwakeAdded();
 			return c;
 		}
 
