@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -10,7 +9,7 @@ public class GameTests : Play
 
 	public GameTests() : base("Game") { }
 
-	static Vector3 Player { get { return Find("Player").transform.position; } }
+	static Vector3 Player { get { return At("Player"); } }
 
 	static AudioSource Sound(string name)
 	{
@@ -54,18 +53,18 @@ public class GameTests : Play
 	public void FirstRunHelpShowsOnceInSequence()
 	{
 		Wait(2.7f);
-		Assert.Equal(0.17f, Find("tiltToControl").transform.position.y, 3);
+		Assert.Equal(0.17f, At("tiltToControl").y, 3);
 		Wait(2.5f);
-		Assert.Equal(-0.3f, Find("tiltToControl").transform.position.y, 3);
-		Assert.Equal(0.17f, Find("swipeToJump").transform.position.y, 3);
+		Assert.Equal(-0.3f, At("tiltToControl").y, 3);
+		Assert.Equal(0.17f, At("swipeToJump").y, 3);
 		Wait(3);
-		Assert.Equal(-0.3f, Find("swipeToJump").transform.position.y, 3);
+		Assert.Equal(-0.3f, At("swipeToJump").y, 3);
 		Assert.Equal(0.5f, LoopTrackCs.mee.help1.transform.position.y, 3);
 		Assert.Equal(0.2f, LoopTrackCs.mee.help2.transform.position.x, 3);
 		Assert.Equal(0.5f, LoopTrackCs.mee.help3.transform.position.x, 3);
 		Assert.Equal(0f, LoopTrackCs.mee.help3.color.a);
 		Run("load Game", "wait 3");
-		Assert.Equal(-0.3f, Find("tiltToControl").transform.position.y, 3);
+		Assert.Equal(-0.3f, At("tiltToControl").y, 3);
 		Assert.Equal(0.9f, LoopTrackCs.mee.help2.transform.position.x, 3);
 	}
 
@@ -74,18 +73,18 @@ public class GameTests : Play
 	{
 		Wait(0.02f);
 		PlyerMStright horse = PlyerMStright.playerStraight;
-		Assert.Equal(4766f, Find("TrackSection2").transform.position.z);
+		Assert.Equal(4766f, At("TrackSection2").z);
 		Assert.Equal(101f, horse.PlayerVelocity);
 		Assert.Equal(1.01f, horse.anim.speed, 4);
 		Assert.Single(LoopTrackCs.mee.track2.themes, theme => theme.activeSelf);
 		Wait(47);
-		Assert.Equal(9532f, Find("TrackSection1").transform.position.z);
+		Assert.Equal(9532f, At("TrackSection1").z);
 		Assert.Equal(102f, horse.PlayerVelocity);
 		Assert.Equal(1.02f, horse.anim.speed, 4);
 		int theme = Array.FindIndex(LoopTrackCs.mee.track1.themes, t => t.activeSelf);
 		Assert.Single(LoopTrackCs.mee.track1.themes, t => t.activeSelf);
 		Assert.All(pickups.Where(name => Find(name).activeSelf), name => Assert.EndsWith("" + (theme + 1), name));
-		Assert.Equal(LoopTrackCs.mee.track2.keyPlaces[theme].position, Find("Key").transform.position);
+		Assert.Equal(LoopTrackCs.mee.track2.keyPlaces[theme].position, At("Key"));
 		Assert.True(Booster.checkRayCast);
 		Transform[] obstacles = LoopTrackCs.mee.ObstacleSet.SelectMany(g => Enumerable.Range(0, 3).Select(i => g.transform.GetChild(i))).ToArray();
 		Assert.All(obstacles, o => Assert.Contains(o.position.x, new[] { 10f, 0f, -10f }));
@@ -220,18 +219,7 @@ public class GameTests : Play
 	public void ShareOnTheTryAgainPanelAsksTheShareService()
 	{
 		CrashWithoutTheKey();
-		StringWriter output = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(output);
-		try
-		{
-			Tap("shareOnFb");
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		Assert.Contains("share was asked for", output.ToString());
+		Assert.Contains("share was asked for", Printed(() => Tap("shareOnFb")));
 	}
 
 	[Fact]

@@ -12,11 +12,6 @@ public class MenuTests : Play
 		Wait(3);
 	}
 
-	static Vector3 At(string name)
-	{
-		return Find(name).transform.position;
-	}
-
 	[Fact]
 	public void MenuOpensSizedWithTheFirstHorseRunningIn()
 	{

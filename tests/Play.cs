@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -44,6 +45,28 @@ public abstract class Play
 	protected static GameObject Find(string name)
 	{
 		return Engine.Find(name);
+	}
+
+	protected static Vector3 At(string name)
+	{
+		return Find(name).transform.position;
+	}
+
+	// What the program writes while the action runs.
+	protected static string Printed(System.Action action)
+	{
+		StringWriter output = new StringWriter();
+		TextWriter console = System.Console.Out;
+		System.Console.SetOut(output);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			System.Console.SetOut(console);
+		}
+		return output.ToString();
 	}
 
 	// A tap on the middle of a GUI texture as it stands on the screen now.

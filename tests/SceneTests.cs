@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -28,9 +27,9 @@ public class SceneTests : Play
 		Run("drag 900 300 300 300");
 		Assert.Equal(3, characterSelTween.index);
 		Run("tap 1190 80", "wait 0.2");
-		Assert.Equal(-1f, Find("CharGroup").transform.position.x, 3);
+		Assert.Equal(-1f, At("CharGroup").x, 3);
 		Run("tap 90 80", "wait 0.2");
-		Assert.Equal(0f, Find("CharGroup").transform.position.x, 3);
+		Assert.Equal(0f, At("CharGroup").x, 3);
 		Run("tap 1190 640");
 		Assert.Equal("StorePage", Application.loadedLevelName);
 		Run("load CharacterSelection", "wait 0.02", "tap 90 640");
@@ -52,7 +51,7 @@ public class SceneTests : Play
 		Assert.Equal(0, characterSelTween.index);
 		Assert.Equal("PlayButton", Texture());
 		for (int i = 0; i < 6; i++) Run("tap 1190 80", "wait 0.2");
-		Assert.Equal(-4f, Find("CharGroup").transform.position.x, 3);
+		Assert.Equal(-4f, At("CharGroup").x, 3);
 	}
 
 	[Fact]
@@ -88,18 +87,8 @@ public class SceneTests : Play
 		Run("load Game", "wait 1");
 		Assert.Equal(1f, Math.Abs(Find("Key").transform.rotation.y), 3);
 		Loading.levelName = "Settings";
-		StringWriter output = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(output);
-		try
-		{
-			Run("load LoadingScene", "wait 0.02");
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		Assert.Matches(new Regex("^randomTheme :[0-4]$", RegexOptions.Multiline), output.ToString());
+		string printed = Printed(() => Run("load LoadingScene", "wait 0.02"));
+		Assert.Matches(new Regex("^randomTheme :[0-4]$", RegexOptions.Multiline), printed);
 		Assert.Equal("Settings", Application.loadedLevelName);
 	}
 }
