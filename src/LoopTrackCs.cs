@@ -795,6 +795,7 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 				{
 					print("home Page in pause");
 					
+					AudioListener.volume = 1;									// Listens Sound
 					Time.timeScale = 1;										// resume game
 
 					Loading.levelName = "cartMenu";
@@ -820,7 +821,7 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 					print("pauseButton Button");
 										
 					// Pausing mutes all audio through AudioListener and freezes time. The resume
-					// branch restores both, and the try-again and home paths reset timeScale.
+					// and pause-home branches restore both, and the try-again reset restores timeScale.
 					AudioListener.volume = 0;									// mute audio in game
 					Time.timeScale = 0;										// pause game
 				}			

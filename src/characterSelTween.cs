@@ -40,6 +40,7 @@ public class characterSelTween : MonoBehaviour {
 	public GameObject CharGroup;
 
 	int clickCount;
+	int shownIndex;
 	void Start () {
 	
 		mee = this;
@@ -207,6 +208,12 @@ public class characterSelTween : MonoBehaviour {
 					priceArray[index+1].SetActive(false);	
 					titleArray[index+1].SetActive(false);	
 				}		
+				
+				// A tapped card may be far from the one doubled before, so that one is reset too.
+				MainChars[shownIndex].transform.localScale = new Vector3(1,1,1);
+				priceArray[shownIndex].SetActive(false);	
+				titleArray[shownIndex].SetActive(false);	
+				shownIndex = index;
 				
 				// Only the selected character is doubled and shows price and title.
 				MainChars[index].transform.localScale = new Vector3(2,2,2);

@@ -159,6 +159,7 @@ public class GameTests : Play
 		Tap("pauseButton");
 		Tap("pauseHome");
 		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.Equal("cartMenu", Loading.levelName);
 		Wait(0.05f);
 		Assert.NotNull(Find("HorseSelection"));

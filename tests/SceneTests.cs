@@ -17,12 +17,14 @@ public class SceneTests : Play
 	[Fact]
 	public void CharacterPickerSelectsDoublesSlidesAndLeaves()
 	{
-		Run("wait 0.02", "tap 490 360");
+		Run("wait 0.02", "tap 790 360", "tap 490 360");
 		Assert.Equal(2, characterSelTween.index);
 		Assert.Equal(new Vector3(2, 2, 2), Find("Ch3").transform.localScale);
 		Assert.True(Find("price3").activeSelf && Find("title3").activeSelf);
 		Assert.Equal(Vector3.one, Find("Ch4").transform.localScale);
 		Assert.False(Find("price2").activeSelf || Find("title4").activeSelf);
+		Assert.Equal(Vector3.one, Find("Ch5").transform.localScale);
+		Assert.False(Find("price5").activeSelf || Find("title5").activeSelf);
 		Assert.Equal("BuyButton", Texture());
 		Run("drag 900 300 300 300");
 		Assert.Equal(3, characterSelTween.index);
