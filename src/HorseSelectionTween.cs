@@ -35,7 +35,7 @@ public class HorseSelectionTween : MonoBehaviour
 
     StoreHome, StoreBoard, StoreTitle, moregamesStore, BuyNoAds, BuyHorses; 
     
-    float xval, xdashval, ydashval, zval;
+    float aspectRatio, scaledWidth, widthDivisor, heightDivisor;
 
     //start
 
@@ -128,159 +128,159 @@ public class HorseSelectionTween : MonoBehaviour
         // 200x100 inset on a 1920-pixel-wide screen becomes 300x150. The 480 cancels out of both
         // results, and the inset origin is reset to 0,0.
         buttoncalculations (Text3d.gameObject.guiTexture.pixelInset.width, Text3d.gameObject.guiTexture.pixelInset.height , 1280, 480);
-        Text3d.pixelInset = new Rect(0, 0,  Screen.width / ydashval, Screen.width / zval);
+        Text3d.pixelInset = new Rect(0, 0,  Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
 
         acchivements = GameObject.Find ("acchivements").guiTexture;
         buttoncalculations (acchivements.gameObject.guiTexture.pixelInset.width, acchivements.gameObject.guiTexture.pixelInset.height , 1280, 480);
         
-         acchivements.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         acchivements.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
         horseTitle = GameObject.Find ("horseTitle").guiTexture;
         buttoncalculations (horseTitle.gameObject.guiTexture.pixelInset.width, horseTitle.gameObject.guiTexture.pixelInset.height , 1280, 480);
-        horseTitle.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+        horseTitle.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
         leaderboards = GameObject.Find ("leaderboards").guiTexture;
         buttoncalculations (leaderboards.gameObject.guiTexture.pixelInset.width, leaderboards.gameObject.guiTexture.pixelInset.height, 1280, 480);
-          leaderboards.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+          leaderboards.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
         Menuplay = GameObject.Find ("Menuplay").guiTexture;
         buttoncalculations (Menuplay.gameObject.guiTexture.pixelInset.width, Menuplay.gameObject.guiTexture.pixelInset.height , 1280, 480);
-          Menuplay.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+          Menuplay.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
         menuRun  = GameObject.Find ("menuRun").guiTexture;
         buttoncalculations (menuRun.gameObject.guiTexture.pixelInset.width , menuRun.gameObject.guiTexture.pixelInset.height , 1280, 480);
-        menuRun.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+        menuRun.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
         
         MenuSetting = GameObject.Find ("MenuSetting").guiTexture;
         buttoncalculations (MenuSetting.gameObject.guiTexture.pixelInset.width, MenuSetting.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         MenuSetting.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         MenuSetting.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
         menuStick = GameObject.Find ("menuStick").guiTexture;
         buttoncalculations (menuStick.gameObject.guiTexture.pixelInset.width, menuStick.gameObject.guiTexture.pixelInset.height , 1280, 480);
-          menuStick.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+          menuStick.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         MenuStore = GameObject.Find ("MenuStore").guiTexture;
         buttoncalculations (MenuStore.gameObject.guiTexture.pixelInset.width, MenuStore.gameObject.guiTexture.pixelInset.height , 1280, 480);
-        MenuStore.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+        MenuStore.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         moregames = GameObject.Find ("moregames").guiTexture;
         buttoncalculations (moregames.gameObject.guiTexture.pixelInset.width, moregames.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         moregames.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         moregames.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
 
         oTitle = GameObject.Find ("oTitle").guiTexture;
         buttoncalculations (oTitle.gameObject.guiTexture.pixelInset.width, oTitle.gameObject.guiTexture.pixelInset.height , 1280, 480);
-          oTitle.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+          oTitle.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
          Horse1GUI = GameObject.Find ("Horse1GUI").guiTexture;
          buttoncalculations (Horse1GUI.gameObject.guiTexture.pixelInset.width , Horse1GUI.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Horse1GUI.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Horse1GUI.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         Horse2GUI = GameObject.Find ("Horse2GUI").guiTexture;
          buttoncalculations (Horse2GUI.gameObject.guiTexture.pixelInset.width, Horse2GUI.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Horse2GUI.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Horse2GUI.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          Horse3GUI = GameObject.Find ("Horse3GUI").guiTexture;
          buttoncalculations (Horse3GUI.gameObject.guiTexture.pixelInset.width, Horse3GUI.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Horse3GUI.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Horse3GUI.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          Horse4GUI = GameObject.Find ("Horse4GUI").guiTexture;
         buttoncalculations (Horse4GUI.gameObject.guiTexture.pixelInset.width, Horse4GUI.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Horse4GUI.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Horse4GUI.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          Horse5GUI = GameObject.Find ("Horse5GUI").guiTexture;
          buttoncalculations (Horse5GUI.gameObject.guiTexture.pixelInset.width, Horse5GUI.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Horse5GUI.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Horse5GUI.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          Horse6GUI = GameObject.Find ("Horse6GUI").guiTexture;
          buttoncalculations (Horse6GUI.gameObject.guiTexture.pixelInset.width, Horse6GUI.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Horse6GUI.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Horse6GUI.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          previous = GameObject.Find ("previous").guiTexture;
          buttoncalculations (previous.gameObject.guiTexture.pixelInset.width, previous.gameObject.guiTexture.pixelInset.height, 1280, 480);
-         previous.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         previous.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
         // Horse 1 is shown first, so previous starts dimmed.
         iTween.FadeTo(previous .gameObject,iTween.Hash("alpha",.1,"time",4,"delay",.1,"easetype","easeOutQuint"));
 
 
          next = GameObject.Find ("next").guiTexture;
          buttoncalculations (next.gameObject.guiTexture.pixelInset.width,  next.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         next.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         next.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          selectHorseBoard = GameObject.Find ("selectHorseBoard").guiTexture;
          buttoncalculations (selectHorseBoard.gameObject.guiTexture.pixelInset.width,  selectHorseBoard.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         selectHorseBoard.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         selectHorseBoard.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          SelectionHome = GameObject.Find ("SelectionHome").guiTexture;
          buttoncalculations (SelectionHome.gameObject.guiTexture.pixelInset.width,  SelectionHome.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         SelectionHome.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         SelectionHome.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
 
          Selectionplay = GameObject.Find ("Selectionplay").guiTexture;
          buttoncalculations (Selectionplay.gameObject.guiTexture.pixelInset.width, Selectionplay.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         Selectionplay.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         Selectionplay.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
          SelectionStore = GameObject.Find ("SelectionStore").guiTexture;
          buttoncalculations (SelectionStore.gameObject.guiTexture.pixelInset.width, SelectionStore.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         SelectionStore.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         SelectionStore.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          SettingsHome = GameObject.Find ("SettingsHome").guiTexture;
          buttoncalculations (SettingsHome.gameObject.guiTexture.pixelInset.width,SettingsHome.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         SettingsHome.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         SettingsHome.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          SettingsBoard = GameObject.Find ("SettingsBoard").guiTexture;
          buttoncalculations (SettingsBoard.gameObject.guiTexture.pixelInset.width, SettingsBoard.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         SettingsBoard.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         SettingsBoard.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          settingTitle = GameObject.Find ("settingTitle").guiTexture;
          buttoncalculations (settingTitle.gameObject.guiTexture.pixelInset.width, settingTitle.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         settingTitle.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         settingTitle.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          soundOn = GameObject.Find ("soundOn").guiTexture;
          buttoncalculations (soundOn.gameObject.guiTexture.pixelInset.width,  soundOn.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         soundOn.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         soundOn.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
          moregamesSett = GameObject.Find ("moregamesSett").guiTexture;
          buttoncalculations (moregamesSett.gameObject.guiTexture.pixelInset.width,  moregamesSett.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         moregamesSett.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         moregamesSett.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
 
 
          StoreHome = GameObject.Find ("StoreHome").guiTexture;
          buttoncalculations (StoreHome.gameObject.guiTexture.pixelInset.width,  StoreHome.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         StoreHome.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         StoreHome.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          StoreBoard = GameObject.Find ("StoreBoard").guiTexture;
          buttoncalculations (StoreBoard.gameObject.guiTexture.pixelInset.width, StoreBoard.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         StoreBoard.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         StoreBoard.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          StoreTitle = GameObject.Find ("StoreTitle").guiTexture;
          buttoncalculations (StoreTitle.gameObject.guiTexture.pixelInset.width,  StoreTitle.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         StoreTitle.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         StoreTitle.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          moregamesStore = GameObject.Find ("moregamesStore").guiTexture;
          buttoncalculations (moregamesStore.gameObject.guiTexture.pixelInset.width,  moregamesStore.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         moregamesStore.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         moregamesStore.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          BuyNoAds = GameObject.Find ("BuyNoAds").guiTexture;
          buttoncalculations (BuyNoAds.gameObject.guiTexture.pixelInset.width,  BuyNoAds.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         BuyNoAds.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         BuyNoAds.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
          BuyHorses = GameObject.Find ("BuyHorses").guiTexture;
          buttoncalculations (BuyHorses.gameObject.guiTexture.pixelInset.width,  BuyHorses.gameObject.guiTexture.pixelInset.height , 1280, 480);
-         BuyHorses.pixelInset = new Rect(0, 0, Screen.width / ydashval, Screen.width / zval);
+         BuyHorses.pixelInset = new Rect(0, 0, Screen.width / widthDivisor, Screen.width / heightDivisor);
 
         menuTweenINFirst();
     }
@@ -1157,51 +1157,52 @@ public class HorseSelectionTween : MonoBehaviour
     {
     }
 
-    void xfun(float buttonwidth , float buttonheight)
+    void aspectRatioFun(float buttonwidth , float buttonheight)
     {
-        xval = buttonwidth/ buttonheight;
+        aspectRatio = buttonwidth/ buttonheight;
     }
 
 
-    void xdashfun(float buttonwidth, float pageres, float minscreen)
+    void scaledWidthFun(float buttonwidth, float pageres, float minscreen)
     {
-        xdashval = buttonwidth * minscreen / pageres;
+        scaledWidth = buttonwidth * minscreen / pageres;
     }
 
-    void ydashfun(float minscreen , float xdashval)
+    void widthDivisorFun(float minscreen , float scaledWidth)
     {
         // Equals pageres / buttonwidth. For example, a 200-pixel-wide texture with pageres 1280
         // gives 6.4.
-        ydashval = minscreen / xdashval;
+        widthDivisor = minscreen / scaledWidth;
     }
 
-    void zfun()
+    void heightDivisorFun()
     {
 
         // Equals (w/h) * (pageres/w) = pageres/h. For example, a 100-pixel-high texture with
         // pageres 1280 gives 12.8.
-        zval = xval * ydashval;
+        heightDivisor = aspectRatio * widthDivisor;
     }
 
 
     /// <summary>
-    /// Derives the two divisors Start uses to size each texture. ydashval comes out as pageres /
-    /// buttonwidth and zval as pageres / buttonheight, so minscreen has no effect on either. A
-    /// zero-width or zero-height inset gives infinite or NaN divisors. The results go into shared
-    /// fields, so each call must be used before the next one overwrites them.
+    /// Derives the two divisors Start uses to size each texture. widthDivisor comes out as
+    /// pageres / buttonwidth and heightDivisor as pageres / buttonheight, so minscreen has no
+    /// effect on either. A zero-width or zero-height inset gives infinite or NaN divisors. The
+    /// results go into shared fields, so each call must be used before the next one overwrites
+    /// them.
     /// </summary>
     void buttoncalculations(float buttonwidth ,float buttonheight , float pageres , float minscreen)
     {
 
-        xfun( buttonwidth ,  buttonheight);
+        aspectRatioFun( buttonwidth ,  buttonheight);
 
-        xdashfun(buttonwidth, pageres, minscreen);
+        scaledWidthFun(buttonwidth, pageres, minscreen);
 
-        // This must run after xdashfun, because it reads the xdashval just computed.
-        ydashfun(minscreen, xdashval);
+        // This must run after scaledWidthFun, because it reads the scaledWidth just computed.
+        widthDivisorFun(minscreen, scaledWidth);
 
-        // This must run last, because it multiplies the xval and ydashval from the two steps
-        // above.
-        zfun();
+        // This must run last, because it multiplies the aspectRatio and widthDivisor from the two
+        // steps above.
+        heightDivisorFun();
     }
 }

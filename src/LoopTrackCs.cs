@@ -72,77 +72,77 @@ public class LoopTrackCs : MonoBehaviour
 	{	
 		swipeToJump = GameObject.Find("swipeToJump").guiTexture;
 		// Each GUI texture is resized so that it keeps its authored aspect and is drawn as if the
-		// screen were 1280 wide. With an authored size of 256x128 and a 1920-wide screen, ydashval
-		// is 5 and zval is 10, so the inset becomes 384x192.
+		// screen were 1280 wide. With an authored size of 256x128 and a 1920-wide screen,
+		// widthDivisor is 5 and heightDivisor is 10, so the inset becomes 384x192.
 		buttoncalculations(swipeToJump.gameObject.guiTexture.pixelInset.width, swipeToJump.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		swipeToJump.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		swipeToJump.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		tiltToControl = GameObject.Find("tiltToControl").guiTexture;
 		buttoncalculations(tiltToControl.gameObject.guiTexture.pixelInset.width, tiltToControl.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		tiltToControl.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		tiltToControl.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		TryAgainReset = GameObject.Find("TryAgainReset").guiTexture;
 		buttoncalculations(TryAgainReset.gameObject.guiTexture.pixelInset.width, TryAgainReset.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		TryAgainReset.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		TryAgainReset.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		shareOnFb = GameObject.Find("shareOnFb").guiTexture;
 		buttoncalculations(shareOnFb.gameObject.guiTexture.pixelInset.width, shareOnFb.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		shareOnFb.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		shareOnFb.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		tryaAgainBoard = GameObject.Find("tryaAgainBoard").guiTexture;
 		buttoncalculations(tryaAgainBoard.gameObject.guiTexture.pixelInset.width, tryaAgainBoard.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		tryaAgainBoard.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		tryaAgainBoard.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		TryAgainMore = GameObject.Find("TryAgainMore").guiTexture;
 		buttoncalculations(TryAgainMore.gameObject.guiTexture.pixelInset.width, TryAgainMore.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		TryAgainMore.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		TryAgainMore.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		TryAgainHome = GameObject.Find("TryAgainHome").guiTexture;
 		buttoncalculations(TryAgainHome.gameObject.guiTexture.pixelInset.width, TryAgainHome.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		TryAgainHome.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		TryAgainHome.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		/* ============== Pause GUI Buttons =============== */
 		
 		pauseReset = GameObject.Find("pauseReset").guiTexture;
 		buttoncalculations(pauseReset.gameObject.guiTexture.pixelInset.width, pauseReset.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		pauseReset.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		pauseReset.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		pauseBoard = GameObject.Find("pauseBoard").guiTexture;
 		buttoncalculations(pauseBoard.gameObject.guiTexture.pixelInset.width, pauseBoard.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		pauseBoard.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		pauseBoard.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		pauseMore = GameObject.Find("pauseMore").guiTexture;
 		buttoncalculations(pauseMore.gameObject.guiTexture.pixelInset.width, pauseMore.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		pauseMore.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		pauseMore.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		pauseHome = GameObject.Find("pauseHome").guiTexture;
 		buttoncalculations(pauseHome.gameObject.guiTexture.pixelInset.width, pauseHome.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		pauseHome.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		pauseHome.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		pauseButton = GameObject.Find("pauseButton").guiTexture;
 		buttoncalculations(pauseButton.gameObject.guiTexture.pixelInset.width, pauseButton.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		pauseButton.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		pauseButton.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		/* ============== Save me Buttons =============== */
 		
 		saveMePlay = GameObject.Find("saveMePlay").guiTexture;
 		buttoncalculations(saveMePlay.gameObject.guiTexture.pixelInset.width, saveMePlay.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		saveMePlay.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		saveMePlay.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		saveMeBoard = GameObject.Find("saveMeBoard").guiTexture;
 		buttoncalculations(saveMeBoard.gameObject.guiTexture.pixelInset.width, saveMeBoard.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		saveMeBoard.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		saveMeBoard.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		
 		/*============== Boards ========= */
 
 		distanceBoard = GameObject.Find("distanceBoard").guiTexture;
 		buttoncalculations(distanceBoard.gameObject.guiTexture.pixelInset.width, distanceBoard.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		distanceBoard.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		distanceBoard.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		cionsBoard = GameObject.Find("cionsBoard").guiTexture;
 		buttoncalculations(cionsBoard.gameObject.guiTexture.pixelInset.width, cionsBoard.gameObject.guiTexture.pixelInset.height, 1280, 480);
-		cionsBoard.pixelInset = new Rect(0,0,Screen.width / ydashval, Screen.width / zval);
+		cionsBoard.pixelInset = new Rect(0,0,Screen.width / widthDivisor, Screen.width / heightDivisor);
 		
 		///////////////////
 		
@@ -1071,45 +1071,46 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 	
 	
 	
-	private float xval;
-	private float xdashval;
-	private float ydashval;
-	private float zval;
+	private float aspectRatio;
+	private float scaledWidth;
+	private float widthDivisor;
+	private float heightDivisor;
 	
-	private void xfun(float buttonwidth, float buttonheight)
+	private void aspectRatioFun(float buttonwidth, float buttonheight)
 	{
-		xval=buttonwidth/buttonheight;
+		aspectRatio=buttonwidth/buttonheight;
 	}
 	
-	private void xdashfun(float buttonwidth,float pageres , float minscreen)
+	private void scaledWidthFun(float buttonwidth,float pageres , float minscreen)
 	{
-		xdashval=buttonwidth*minscreen/pageres;
+		scaledWidth=buttonwidth*minscreen/pageres;
 	}
 	
-	private void ydashfun (float minscreen,float xdashval)
+	private void widthDivisorFun (float minscreen,float scaledWidth)
 	{
 		// minscreen / (w*minscreen/pageres) reduces to pageres / w, the width divisor.
-		ydashval=minscreen/xdashval;
+		widthDivisor=minscreen/scaledWidth;
 	}
 	
-	private void zfun()
+	private void heightDivisorFun()
 	{
 		// (w/h) * (pageres/w) reduces to pageres/h, the height divisor.
-		zval=xval*ydashval;
+		heightDivisor=aspectRatio*widthDivisor;
 	}
 	
 	/// <summary>
 	/// Works out the two divisors used to scale a GUI texture to the screen width. The result is
-	/// ydashval = pageres / buttonwidth and zval = pageres / buttonheight. minscreen cancels out,
-	/// so the 480 passed in has no effect on the result. The results go in shared fields, so each
-	/// call overwrites the previous button's values. They must be read before the next call.
+	/// widthDivisor = pageres / buttonwidth and heightDivisor = pageres / buttonheight. minscreen
+	/// cancels out, so the 480 passed in has no effect on the result. The results go in shared
+	/// fields, so each call overwrites the previous button's values. They must be read before the
+	/// next call.
 	/// </summary>
 	private void buttoncalculations(float buttonwidth,float buttonheight,float pageres,float minscreen)
 	{
-		xfun(buttonwidth, buttonheight);
-		xdashfun(buttonwidth,pageres,minscreen);
-		ydashfun(minscreen,xdashval);
-		zfun();
+		aspectRatioFun(buttonwidth, buttonheight);
+		scaledWidthFun(buttonwidth,pageres,minscreen);
+		widthDivisorFun(minscreen,scaledWidth);
+		heightDivisorFun();
 	}
 	
 	public static LoopTrackCs mee;
