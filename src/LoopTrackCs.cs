@@ -211,7 +211,7 @@ public class LoopTrackCs : MonoBehaviour
 		// line below gives 0 to 4.
 		RandomTrackChangeCount = UnityEngine.Random.Range(3, 5);
 		
-		randomTheme = UnityEngine.Random.Range(0, 5);
+		randomTheme = UnityEngine.Random.Range(0, totalTracks);
 		
 		restOfThemes(track1.themes);												// track 1
 		restOfThemes(track2.themes);												// track 2
@@ -390,11 +390,11 @@ iTween.MoveTo(help3.gameObject, iTween.Hash("x", 0.5, "time",0.1, "delay",0, "on
 	float limitToCreatTrack = 300;
 	
 	public float PlayerXpos;
-	float tempLength = 4766;
+	float sectionLength = 4766;
 	
 	private float Speed = 0.5f;
 	
-	private bool bool1, bool2, bool3;
+	private bool secondSectionMoved, firstSectionArmed, bool3;
 		
 	private int randomTheme;
 	private int randomKeyPower;
@@ -419,12 +419,13 @@ iTween.MoveTo(help3.gameObject, iTween.Hash("x", 0.5, "time",0.1, "delay",0, "on
 	public GameObject magnetTheme4;
 	public GameObject magnetTheme5;
 	
-	bool check1=true;
+	bool pickupReady=true;
 	
 	/// <summary>
 	/// Two track sections leapfrog. When the player comes within limitToCreatTrack of the start of
-	/// one section, the other section is moved to sit tempLength further along. bool1 and bool2
-	/// alternate so that each section is moved only once per pass.
+	/// one section, the other section is moved to sit sectionLength further along.
+	/// secondSectionMoved and firstSectionArmed alternate so that each section is moved only once
+	/// per pass.
 	/// </summary>
 	void Update ()	
 	{
@@ -432,21 +433,21 @@ iTween.MoveTo(help3.gameObject, iTween.Hash("x", 0.5, "time",0.1, "delay",0, "on
 		// later than it would on the raw position.
 		PlayerXpos = (Player.transform.position.z- 150);
 		
-		if(!bool1)
+		if(!secondSectionMoved)
 		{
-			// With tempLength 4766 and limitToCreatTrack 300, section tnum1 jumps ahead once the
-			// offset player z reaches the start of tnum0 minus 300.
+			// With sectionLength 4766 and limitToCreatTrack 300, section tnum1 jumps ahead once
+			// the offset player z reaches the start of tnum0 minus 300.
 			if(PlayerXpos >= (TrackGroup2[tnum0].transform.position.z - limitToCreatTrack))
 			{
-				TrackGroup2[tnum1].transform.position = new Vector3(TrackGroup2[tnum0].transform.position.x, TrackGroup2[tnum0].transform.position.y, TrackGroup2[tnum0].transform.position.z + tempLength);
+				TrackGroup2[tnum1].transform.position = new Vector3(TrackGroup2[tnum0].transform.position.x, TrackGroup2[tnum0].transform.position.y, TrackGroup2[tnum0].transform.position.z + sectionLength);
 		
 				print("TrackGroup2[tnum1] Rotation"+TrackGroup2[tnum1].transform.rotation);
 				print("TrackGroup2[tnum1] Rotation After"+TrackGroup2[tnum1].transform.rotation);
 				
-				// Setting bool1 stops this branch from firing again. Setting bool2 arms the branch
-				// that moves the other section.
-				bool1 = true;
-				bool2 = true;
+				// Setting secondSectionMoved stops this branch from firing again. Setting
+				// firstSectionArmed arms the branch that moves the other section.
+				secondSectionMoved = true;
+				firstSectionArmed = true;
 					
 					
 				// Re-arms ResetObstacles so that it runs once for the section that was just moved.
@@ -470,17 +471,17 @@ iTween.MoveTo(help3.gameObject, iTween.Hash("x", 0.5, "time",0.1, "delay",0, "on
 			} 
 		}
 		
-		if(bool2)
+		if(firstSectionArmed)
 		{
 			if(PlayerXpos >= (TrackGroup2[tnum1].transform.position.z - limitToCreatTrack))
 			{
-				TrackGroup2[tnum0].transform.position = new Vector3(TrackGroup2[tnum1].transform.position.x, TrackGroup2[tnum1].transform.position.y, TrackGroup2[tnum1].transform.position.z + tempLength);
+				TrackGroup2[tnum0].transform.position = new Vector3(TrackGroup2[tnum1].transform.position.x, TrackGroup2[tnum1].transform.position.y, TrackGroup2[tnum1].transform.position.z + sectionLength);
 				print("TrackGroup2[tnum0] Rotation After"+TrackGroup2[tnum0].transform.rotation);
 				
 				// Clearing both flags hands control back to the first branch, which closes the
 				// loop.
-				bool2 = false;
-				bool1 = false;
+				firstSectionArmed = false;
+				secondSectionMoved = false;
 				once = true;
 				ResetObstacles(ObstacleSet[tnum0]);
 				
@@ -653,9 +654,9 @@ print("RANDOM THEME : " + randomTheme );
 					
 				}
 				
-				// R keeps the theme for this section after randomTheme is redrawn on the next
-				// move.
-				R = randomTheme;
+				// sectionTheme keeps the theme for this section after randomTheme is redrawn on
+				// the next move.
+				sectionTheme = randomTheme;
 				
 				// Past an offset distance of 2000, the upper bound is raised so that themes 3 and
 				// 4 can also appear. It is never lowered again.
@@ -675,12 +676,12 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 				
 				TempIncNumb2 = 0;			
 				
-				// The magnet and key checks share check1. When both could pass in the same frame,
-				// only the magnet check runs. check1 comes back only when the matching coroutine
-				// ends: 50 s for the magnet, 40 s for the key.
-				if (PlayerXpos > magnet.transform.position.z && check1)
+				// The magnet and key checks share pickupReady. When both could pass in the same
+				// frame, only the magnet check runs. pickupReady comes back only when the matching
+				// coroutine ends: 50 s for the magnet, 40 s for the key.
+				if (PlayerXpos > magnet.transform.position.z && pickupReady)
 				{
-					check1 = false;
+					pickupReady = false;
 					
 					// Lane index 0 to 2, which selects an x from coinPos {10, 0, -10}.
 					RandomPlace = UnityEngine.Random.Range(0, 3);
@@ -690,9 +691,9 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 					StartCoroutine("callbackmagnet");
 				}				
 				
-				if (PlayerXpos > Key.transform.position.z && check1)
+				if (PlayerXpos > Key.transform.position.z && pickupReady)
 				{
-					check1 = false;
+					pickupReady = false;
 					
 					RandomPlace = UnityEngine.Random.Range(0, 3);
 					lenght = UnityEngine.Random.Range(500, 1000);
@@ -877,7 +878,7 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 	{
 		yield return new WaitForSeconds(40f);
 		
-		check1 = true;
+		pickupReady = true;
 	}
 	
 	public void rainFalse()
@@ -904,7 +905,7 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 	{
 		yield return new WaitForSeconds(50f);
 		
-		check1 = true;
+		pickupReady = true;
 	}	
 	
 	bool track3Bool, track4Bool;
@@ -913,7 +914,7 @@ print("-------- NOw increase MaxTracks"+SmoothFollowCs.mee.distanceTraveled);
 	private int MaxRandomRange = 3;
 	private int totalTracks = 5;
 	
-	private int R;
+	private int sectionTheme;
 	
 	public GameObject snowFall, rainFall;
 
