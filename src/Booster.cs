@@ -10,8 +10,8 @@ public class Booster : MonoBehaviour {
 	public static bool checkRayCast = true;
 	public float magnetTime = 10;
 
-	void OnTriggerEnter (Collider cold) {
-		if (cold.tag != "Player" || !checkRayCast)
+	void OnTriggerEnter (Collider other) {
+		if (other.tag != "Player" || !checkRayCast)
 			return;
 		
 		LoopTrackCs track = LoopTrackCs.mee;

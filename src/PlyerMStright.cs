@@ -67,19 +67,19 @@ public class PlyerMStright : MonoBehaviour {
 		transform.position = new Vector3(x, y, transform.position.z + PlayerVelocity * Time.deltaTime);
 	}
 
-	void OnTriggerEnter (Collider cold) {
+	void OnTriggerEnter (Collider other) {
 		if (!running)
 			return;
 		
 		// With the magnet on, cointRotation counts the coins itself, so its flying clone is not
 		// counted again here.
-		if (cold.GetComponent<cointRotation>() && !magnetEnabled)
+		if (other.GetComponent<cointRotation>() && !magnetEnabled)
 		{
 			Gui_PlayArea.gui.Coins++;
-			cold.gameObject.SetActive(false);
+			other.gameObject.SetActive(false);
 		}
 		
-		Transform group = cold.transform.parent;
+		Transform group = other.transform.parent;
 		if (group && System.Array.IndexOf(LoopTrackCs.mee.ObstacleSet, group.gameObject) >= 0)
 		{
 			crash();

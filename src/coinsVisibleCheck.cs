@@ -4,7 +4,7 @@ public class coinsVisibleCheck : MonoBehaviour {
 	
 	private GameObject coinSet;
 	private float PlayerXpos;
-	private int tempNum;
+	private int restoreDraw;
 	private bool temp;
 	
 	// Use this for initialization
@@ -23,9 +23,9 @@ public class coinsVisibleCheck : MonoBehaviour {
 			if( PlayerXpos > transform.position.z)
 			{
 				// Integer range excludes 2, so each frame has a 50% chance.
-				tempNum = Random.Range(0,2);
+				restoreDraw = Random.Range(0,2);
 				
-				if(tempNum == 1)
+				if(restoreDraw == 1)
 				{
 					restoreCoins();
 				}	

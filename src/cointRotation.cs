@@ -11,7 +11,7 @@ public class cointRotation : MonoBehaviour {
 	private float range;
 	private Vector3 oldPos ;
 	private  int magDelay;
-	private bool bol;
+	private bool cloneSent;
 	private GameObject clone;
 	
 	public AudioClip ac;
@@ -65,13 +65,13 @@ public class cointRotation : MonoBehaviour {
 	
 	
 					
-					// bol is never cleared here, so each coin spawns one flying clone.
-					if(!bol)
+					// cloneSent is never cleared here, so each coin spawns one flying clone.
+					if(!cloneSent)
 					{
 						 clone = Instantiate(gameObject, transform.position, transform.rotation) as GameObject;	
 						clone.SetActive(true);	
 					
-						bol = true;
+						cloneSent = true;
 						
 								iTween.MoveTo(clone.gameObject, iTween.Hash("x",player.position.x,"y",player.position.y , "z",player.position.z, "time", 0.5f, "easetype", "easeOutQuint"));
 						// Matches the 0.5 s tween so the clone vanishes on arrival.
@@ -87,10 +87,10 @@ public class cointRotation : MonoBehaviour {
 	void OnEnabled(){
 	}
 	
-	void OnTriggerEnter(Collider cold){
+	void OnTriggerEnter(Collider other){
 		
 	
-		if(cold.tag=="Player")
+		if(other.tag=="Player")
 		{
 			transform.localPosition = oldPos;
 		}

@@ -4,7 +4,7 @@ public class store_tween : MonoBehaviour {
 
 	private GUITexture touch;
 	private Vector2 currentPos;
-	private float YY;
+	private float dragY;
 	public GameObject TargetObject;
 
 
@@ -33,8 +33,7 @@ public class store_tween : MonoBehaviour {
 			ray=Camera.main.ScreenPointToRay(Input.mousePosition);
 			
 			
-			Ray raySecond=Camera.main.ScreenPointToRay(Input.mousePosition);
-			if(Physics.Raycast(raySecond, out hit)){
+			if(Physics.Raycast(ray, out hit)){
 				// A press whose ray hits an object named Home loads the menu scene.
 				if(hit.transform.name=="Home"){
 					Application.LoadLevel("menu");
@@ -78,10 +77,10 @@ public class store_tween : MonoBehaviour {
 		// On the release frame GetMouseButton is false, so no drag step follows the clamp above.
 		if(Input.GetMouseButton(0) && touch.HitTest(Input.mousePosition))
 		{
-			YY=Input.mousePosition.y-currentPos.y;
+			dragY=Input.mousePosition.y-currentPos.y;
 			// The step is a fixed 0.25 per frame whatever the drag distance. Holding above the
 			// press point keeps scrolling up, and equal heights do not move it.
-			if(YY>0)
+			if(dragY>0)
 			{
 				if(TargetObject.gameObject.transform.position.y<6.5)
 				{
@@ -90,12 +89,12 @@ public class store_tween : MonoBehaviour {
 				                                                        TargetObject.gameObject.transform.position.z);
 				}
 			}
-			if(YY<0)
+			if(dragY<0)
 			{
 				if(TargetObject.gameObject.transform.position.y>-6.5)
 				{
 
-					print(TargetObject.gameObject.transform.position.y+"  ::  "+YY);
+					print(TargetObject.gameObject.transform.position.y+"  ::  "+dragY);
 
 					TargetObject.gameObject.transform.position= new Vector3(TargetObject.gameObject.transform.position.x,
 				                                                        TargetObject.gameObject.transform.position.y-.25f, 
