@@ -351,22 +351,22 @@ public class HorseSelectionTween : MonoBehaviour
     {
 
         // GUITexture positions are viewport fractions, so y = 1.3 is above the top edge.
-        iTween.MoveTo(horseTitle.gameObject, iTween.Hash("x", .25f, "y", 1.3f, "time", .5, "delay", .2, "easetype", "easeOutQuint"));
-        iTween.MoveTo(menuRun.gameObject, iTween.Hash("x", -.46f, "y", .59f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(horseTitle.gameObject, iTween.Hash("x", horseTitlePos.x, "y", 1.3f, "time", .5, "delay", .2, "easetype", "easeOutQuint"));
+        iTween.MoveTo(menuRun.gameObject, iTween.Hash("x", -.46f, "y", menuRunPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
         iTween.MoveTo(oTitle.gameObject, iTween.Hash("x", oTitlePos.x, "y", oTitlePos.y, "time", .5, "delay", .4, "easetype", "easeOutQuint"));
         iTween.FadeTo(oTitle.gameObject, iTween.Hash("alpha", 0, "time", .8, "delay", .1, "easetype", "easeOutQuint"));
 
 
-        iTween.MoveTo(Text3d.gameObject, iTween.Hash("x", 1.28f, "y", .6f, "time", .5, "delay", .5, "easetype", "easeOutQuint"));
-        iTween.MoveTo(acchivements.gameObject, iTween.Hash("x", .07000017f, "y", 1.05f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
-        iTween.MoveTo(leaderboards.gameObject, iTween.Hash("x", 0, "y", 1.05f, "time", .5, "delay", .7, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Text3d.gameObject, iTween.Hash("x", 1.28f, "y", Text3dPos.y, "time", .5, "delay", .5, "easetype", "easeOutQuint"));
+        iTween.MoveTo(acchivements.gameObject, iTween.Hash("x", acchivementsPos.x, "y", 1.05f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
+        iTween.MoveTo(leaderboards.gameObject, iTween.Hash("x", leaderboardsPos.x, "y", 1.05f, "time", .5, "delay", .7, "easetype", "easeOutQuint"));
 
-        iTween.MoveTo(MenuSetting.gameObject, iTween.Hash("x", .015f, "y", -.48f, "time", .5, "delay", .8, "easetype", "easeOutQuint"));
+        iTween.MoveTo(MenuSetting.gameObject, iTween.Hash("x", MenuSettingPos.x, "y", -.48f, "time", .5, "delay", .8, "easetype", "easeOutQuint"));
 
-        iTween.MoveTo(MenuStore.gameObject, iTween.Hash("x", .8400002f, "y", -.34f, "time", .5, "delay", .9, "easetype", "easeOutQuint"));
-        iTween.MoveTo(moregames.gameObject, iTween.Hash("x", .89f, "y", -.22f, "time", .5, "delay", 1, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Menuplay.gameObject, iTween.Hash("x", .8000002f, "y", -.59f, "time", .5, "delay", 1.1, "easetype", "easeOutQuint"));
-        iTween.MoveTo(menuStick.gameObject, iTween.Hash("x", .84f, "y", -1.21f, "time", .5, "delay", 1.2, "easetype", "easeOutQuint"));
+        iTween.MoveTo(MenuStore.gameObject, iTween.Hash("x", MenuStorePos.x, "y", -.34f, "time", .5, "delay", .9, "easetype", "easeOutQuint"));
+        iTween.MoveTo(moregames.gameObject, iTween.Hash("x", moregamesPos.x, "y", -.22f, "time", .5, "delay", 1, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Menuplay.gameObject, iTween.Hash("x", MenuplayPos.x, "y", -.59f, "time", .5, "delay", 1.1, "easetype", "easeOutQuint"));
+        iTween.MoveTo(menuStick.gameObject, iTween.Hash("x", menuStickPos.x, "y", -1.21f, "time", .5, "delay", 1.2, "easetype", "easeOutQuint"));
     }
 
     void selectHorseIN()
@@ -432,14 +432,14 @@ public class HorseSelectionTween : MonoBehaviour
     /// </summary>
     void selectHorseOUT()
     {
-        iTween.MoveTo(selectHorseBoard.gameObject,iTween.Hash("x", .1832552f, "y", .99f, "time", .5, "delay", .1, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(next.gameObject, iTween.Hash("x", .9012551f, "y", -.13f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
+        iTween.MoveTo(selectHorseBoard.gameObject,iTween.Hash("x", selectHorseBoardPos.x, "y", .99f, "time", .5, "delay", .1, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(next.gameObject, iTween.Hash("x", nextPos.x, "y", -.13f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
         iTween.MoveTo(previous.gameObject, iTween.Hash("x", -.13f, "y", -.13f, "time", .5, "delay", .7, "easetype", "easeOutQuint"));
 		 iTween.MoveTo(Selectionplay.gameObject, iTween.Hash("x",.44f,"y",-.49f,"time",.5,"delay",.9,"easetype","easeOutQuint"));
         iTween.MoveTo(SelectionHome.gameObject, iTween.Hash("x",.599f,"y",-.49f,"time",.5,"delay",1,"easetype","easeOutQuint"));
@@ -466,11 +466,11 @@ public class HorseSelectionTween : MonoBehaviour
     void SettingsTweenOUT()
     {
 
-        iTween.MoveTo(SettingsBoard.gameObject, iTween.Hash("x", .08999968f, "y", 1.1f, "time", .5, "delay", .8, "easetype", "easeOutQuint"));
+        iTween.MoveTo(SettingsBoard.gameObject, iTween.Hash("x", SettingsBoardPos.x, "y", 1.1f, "time", .5, "delay", .8, "easetype", "easeOutQuint"));
         iTween.MoveTo(settingTitle.gameObject, iTween.Hash("x", 1.08f, "y", .92f, "time", .5, "delay", .2, "easetype", "easeOutQuint"));
-        iTween.MoveTo(SettingsHome.gameObject, iTween.Hash("x", .2599998f, "y", -.33f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(moregamesSett.gameObject, iTween.Hash("x", .4299998f, "y", -.33f, "time", .5, "delay", .5, "easetype", "easeOutQuint"));
-        iTween.MoveTo(soundOn.gameObject, iTween.Hash("x", .5999999f, "y", -.33f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
+        iTween.MoveTo(SettingsHome.gameObject, iTween.Hash("x", SettingsHomePos.x, "y", -.33f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+        iTween.MoveTo(moregamesSett.gameObject, iTween.Hash("x", moregamesSettPos.x, "y", -.33f, "time", .5, "delay", .5, "easetype", "easeOutQuint"));
+        iTween.MoveTo(soundOn.gameObject, iTween.Hash("x", soundOnPos.x, "y", -.33f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
     }
     /// <summary>
     /// These are delayed by 1.2 seconds or more, so whichever panel is leaving has cleared first.
@@ -492,12 +492,12 @@ public class HorseSelectionTween : MonoBehaviour
     void storeTweenOUT()
     {
 
-        iTween.MoveTo(StoreBoard.gameObject, iTween.Hash("x", .08999968f, "y", 1.07f, "time", .5, "delay", .7, "easetype", "easeOutQuint"));
+        iTween.MoveTo(StoreBoard.gameObject, iTween.Hash("x", StoreBoardPos.x, "y", 1.07f, "time", .5, "delay", .7, "easetype", "easeOutQuint"));
         iTween.MoveTo(StoreTitle.gameObject, iTween.Hash("x", 1.29f, "y", .97f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-        iTween.MoveTo(BuyNoAds.gameObject, iTween.Hash("x", -.34f, "y", .1200008f, "time", .5, "delay", .4, "easetype", "easeOutQuint"));
-        iTween.MoveTo(BuyHorses.gameObject, iTween.Hash("x", 1.31f, "y", .1200008f, "time", .5, "delay", .4, "easetype", "easeOutQuint"));
-        iTween.MoveTo(StoreHome.gameObject, iTween.Hash("x", .3799996f, "y", -.28f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
-        iTween.MoveTo(moregamesStore.gameObject, iTween.Hash("x", .5299997f, "y", -.28f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
+        iTween.MoveTo(BuyNoAds.gameObject, iTween.Hash("x", -.34f, "y", BuyNoAdsPos.y, "time", .5, "delay", .4, "easetype", "easeOutQuint"));
+        iTween.MoveTo(BuyHorses.gameObject, iTween.Hash("x", 1.31f, "y", BuyHorsesPos.y, "time", .5, "delay", .4, "easetype", "easeOutQuint"));
+        iTween.MoveTo(StoreHome.gameObject, iTween.Hash("x", StoreHomePos.x, "y", -.28f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
+        iTween.MoveTo(moregamesStore.gameObject, iTween.Hash("x", moregamesStorePos.x, "y", -.28f, "time", .5, "delay", .6, "easetype", "easeOutQuint"));
     }
 
     
@@ -773,11 +773,11 @@ public class HorseSelectionTween : MonoBehaviour
 
                         // The five other cards are pushed off to the right, and then the selected
                         // card slides in after a 1.5-second delay.
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
 
 
@@ -802,11 +802,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 3)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -821,11 +821,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 4)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -839,11 +839,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 5)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
                         
                         iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -857,11 +857,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 6)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
                         
                         iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -891,11 +891,11 @@ public class HorseSelectionTween : MonoBehaviour
 
                     if (horseIndex == 5)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -909,11 +909,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 4)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -927,11 +927,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 3)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -945,11 +945,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 2)
                     {
-                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse1GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
@@ -963,11 +963,11 @@ public class HorseSelectionTween : MonoBehaviour
                     }
                     else if (horseIndex == 1)
                     {
-                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
-                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", .5786686f, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse6GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse6GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse2GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse2GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse3GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse3GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse4GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse4GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
+                        iTween.MoveTo(Horse5GUI.gameObject, iTween.Hash("x", 1.07f, "y", Horse5GUIPos.y, "time", .5, "delay", .3, "easetype", "easeOutQuint"));
 
                         iTween.MoveTo(Horse1GUI.gameObject, iTween.Hash("x", Horse1GUIPos.x, "y", Horse1GUIPos.y, "time", .5, "delay", 1.5, "easetype", "easeOutQuint"));
 
